@@ -121,10 +121,9 @@ namespace TypeDef
 		public List<T> Get(int elNo)
 		{
 			List<T> lts = null;
-			// Checked before taking the lock, so the count may change before GetRange runs.
-			if (_list.Count >= elNo)
+			lock (_Lock_List)
 			{
-				lock (_Lock_List)
+				if (_list.Count >= elNo)
 					lts = _list.GetRange(_list.Count - elNo, elNo);
 			}
 			return lts;

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace TypeDef.Tests
@@ -70,6 +72,39 @@ namespace TypeDef.Tests
 
 			Assert.Equal(new[] { 2, 3 }, list.Get(2));
 			Assert.Null(list.Get(4));
+		}
+
+		[Fact]
+		public async Task GetNNeverThrowsWhileAnotherThreadRemoves()
+		{
+			var list = Of(Enumerable.Range(0, 10).ToArray());
+			var done = false;
+			var started = false;
+			var writer = Task.Run(() =>
+			{
+				while (!Volatile.Read(ref done))
+				{
+					list.Del(x => true);
+					for (int i = 0; i < 10; i++)
+						list.Add(i);
+					Volatile.Write(ref started, true);
+				}
+			});
+			try
+			{
+				SpinWait.SpinUntil(() => Volatile.Read(ref started));
+				for (int i = 0; i < 1000000; i++)
+				{
+					var last = list.Get(5);
+					if (last != null)
+						Assert.Equal(5, last.Count);
+				}
+			}
+			finally
+			{
+				Volatile.Write(ref done, true);
+				await writer;
+			}
 		}
 
 		[Fact]

@@ -18,8 +18,7 @@ namespace TypeDef
 		#region Privates
 
 		/// <summary>
-		/// One lock object guards every locked member; the indexer, Count and Contains read the
-		/// list without it.
+		/// One lock object guards every locked member; Count reads the list without it.
 		/// </summary>
 		private object _Lock_List = new object();
 		private List<T> _list = new List<T>();
@@ -32,8 +31,8 @@ namespace TypeDef
 		public int MaxEl { get; set; }
 		public T this[int index]
 		{
-			get => _list[index];
-			set => _list[index] = value;
+			get { lock (_Lock_List) { return _list[index]; } }
+			set { lock (_Lock_List) { _list[index] = value; } }
 		}
 
 		public int Count => _list.Count();
@@ -88,7 +87,7 @@ namespace TypeDef
 
 		public void Clear() { lock (_Lock_List) { _list.Clear(); } }
 
-		public bool Contains(T item) { return _list.Contains(item); }
+		public bool Contains(T item) { lock (_Lock_List) { return _list.Contains(item); } }
 
 		public void CopyTo(T[] array, int arrayIndex)
 		{

@@ -108,6 +108,28 @@ namespace TypeDef.Tests
 		}
 
 		[Fact]
+		public async Task IndexerSetIsNotLostWhileAnotherThreadAdds()
+		{
+			var list = Of(0);
+			var started = false;
+			var writer = Task.Run(() =>
+			{
+				Volatile.Write(ref started, true);
+				for (int i = 0; i < 4000000; i++)
+					list.Add(i);
+			});
+			SpinWait.SpinUntil(() => Volatile.Read(ref started));
+			var sets = 0;
+			while (!writer.IsCompleted)
+			{
+				list[0]++;
+				sets++;
+			}
+			await writer;
+			Assert.Equal(sets, list[0]);
+		}
+
+		[Fact]
 		public void ForeachSeesASnapshot()
 		{
 			var list = Of(1, 2, 3);
